@@ -27,7 +27,7 @@ namespace grid_eddit_with_cascading_dd1.Models
 
         public IEnumerable<Vendor> GetVendorsByCustomer(int customerId)
         {
-            return Vendors.Where(p => p.CustomerId == customerId);
+            return Vendors.Where(v => v.CustomerId == customerId);
         }
 
         private IEnumerable<Vendor> GenerateVendors()
